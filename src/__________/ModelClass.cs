@@ -1,0 +1,30 @@
+using System.Data;
+using System.Runtime.CompilerServices;
+namespace WindowsForm
+{
+   public class ModelClass
+    {
+       static ModelClass model = null;
+       public int SystemSkinIndex;
+       [MethodImpl(MethodImplOptions.NoInlining)]
+       public static ModelClass GetInstance()
+       {
+           if (model == null)
+           {
+               model = new ModelClass();
+           }
+           return model;
+       }
+
+       public System.Data.DataTable ResultTable;
+       public System.Data.DataRow CurrentDataRowView;
+       public bool IsDataChanged;
+       public bool IsDeleteSuccess;
+       public bool IsHaveAttention;
+       public System.Data.DataTable AttentionTable;
+       public System.Data.DataTable ResultDataTable;
+
+       public string StringSystemDateTime;
+       public string StringSkinPath = "";
+    }
+}

@@ -1,0 +1,156 @@
+using System.Data.SQLite;
+using System.Data;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using gHP6sY23v60fClAxM4;
+namespace WindowsForm
+{
+    /// <summary>
+    /// 数据库操作类
+    /// </summary>
+    public class SQLiteHelper
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static SQLiteConnection BuildConn()
+        {
+            SQLiteConnection conn = new SQLiteConnection(string.Format(IeWaJmt4YaSaKnhNKE.bn(19136), Application.StartupPath));
+            conn.SetPassword(IeWaJmt4YaSaKnhNKE.bn(19214));
+            conn.Open();
+            return conn;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void PrepareCommand(SQLiteCommand command, SQLiteConnection conn, string cmdText, params object[] parameters)
+        {
+            if (conn.State != ConnectionState.Open)
+            {
+                conn.Open();
+            }
+            command.Parameters.Clear();
+            command.Connection = conn;
+            command.CommandText = cmdText;
+            command.CommandType = CommandType.Text;
+            command.CommandTimeout = 30;
+            if (parameters != null)
+            {
+                foreach (object item in parameters)
+                {
+                    command.Parameters.Add(item);
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DataSet ExecuteDataset(string cmdText)
+        {
+            return ExecuteDataset(cmdText, null);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DataSet ExecuteDataset(string cmdText, params object[] p)
+        {
+            DataSet ds = new DataSet();
+            SQLiteCommand cmd = new SQLiteCommand();
+            using (SQLiteConnection conn = BuildConn())
+            {
+                PrepareCommand(cmd, conn, cmdText, p);
+                SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
+                da.Fill(ds);
+            }
+            return ds;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DataRow ExecuteDataRow(string cmdText)
+        {
+            return ExecuteDataRow(cmdText, null);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DataRow ExecuteDataRow(string cmdText, params object[] p)
+        {
+            DataSet ds = ExecuteDataset(cmdText, p);
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+            {
+                return ds.Tables[0].Rows[0];
+            }
+            else
+            {
+                return null;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int ExecuteNonQuery(string cmdText)
+        {
+            return ExecuteNonQuery(cmdText, null);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int ExecuteNonQuery(string cmdText, params object[] p)
+        {
+            SQLiteCommand cmd = new SQLiteCommand();
+            using (SQLiteConnection conn = BuildConn())
+            {
+                PrepareCommand(cmd, conn, cmdText, p);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static SQLiteDataReader ExecuteReader(string cmdText)
+        {
+            return ExecuteReader(cmdText, null);
+        }
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static SQLiteDataReader ExecuteReader(string cmdText, params object[] p)
+        {
+            SQLiteCommand cmd = new SQLiteCommand();
+            SQLiteConnection conn = BuildConn();
+            try
+            {
+                PrepareCommand(cmd, conn, cmdText, p);
+                SQLiteDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                return rdr;
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static object ExecuteScalar(string cmdText)
+        {
+            return ExecuteScalar(cmdText, null);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static object ExecuteScalar(string cmdText, params object[] p)
+        {
+            SQLiteCommand cmd = new SQLiteCommand();
+            using (SQLiteConnection conn = BuildConn())
+            {
+                PrepareCommand(cmd, conn, cmdText, p);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DataSet ExecutePager(ref int recordCount, int pageIndex, int pageSize, string cmdText, string countText)
+        {
+            return ExecutePager(ref recordCount, pageIndex, pageSize, cmdText, countText, null);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DataSet ExecutePager(ref int recordCount, int pageIndex, int pageSize, string cmdText, string countText, params object[] p)
+        {
+            if (recordCount < 0)
+            {
+                recordCount = int.Parse(ExecuteScalar(countText, p).ToString());
+            }
+            DataSet ds = new DataSet();
+            SQLiteCommand cmd = new SQLiteCommand();
+            using (SQLiteConnection conn = BuildConn())
+            {
+                PrepareCommand(cmd, conn, cmdText, p);
+                SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
+                da.Fill(ds, (pageIndex - 1) * pageSize, pageSize, IeWaJmt4YaSaKnhNKE.bn(19268));
+            }
+            return ds;
+        }
+    }
+}
