@@ -243,6 +243,8 @@ namespace WindowsForm
                             IsNotRegistDownloadDetail = true;
 
                             ModelClass.GetInstance().IsDataChanged = true;
+
+                            Environment.Exit(0);
                         }
                     }
                 }
@@ -267,6 +269,8 @@ namespace WindowsForm
                         IsNotRegistDownloadDetail = true;
 
                         ModelClass.GetInstance().IsDataChanged = true;
+
+                        Environment.Exit(0);
                     }
                 }
             }
@@ -409,13 +413,13 @@ namespace WindowsForm
             String tempStringMinute = ((e.SignalTime.Minute < 10) ? String.Format("0{0}", e.SignalTime.Minute) : e.SignalTime.Minute.ToString());
             String tempStringSecond = ((e.SignalTime.Second < 10) ? String.Format("0{0}", e.SignalTime.Second) : e.SignalTime.Second.ToString());
 
-            String timeValue = String.Format("{0}시{1}분{2}초", tempStringHour, tempStringMinute, tempStringSecond);
+            String timeValue = String.Format("{0}:{1}:{2}", tempStringHour, tempStringMinute, tempStringSecond);
 
             if (IsAlreadyRegister_Download_Or_Normal == false)
             {
                 // 폼에 대한 초기화 작업 및 데이터 설정 
                 ModelClass.GetInstance().IsHaveAttention = false;
-                ControlClass.GetInstance().LoadCurrentAttentionDetail(dateValue, timeValue, ((int)e.SignalTime.DayOfWeek).ToString());
+                ControlClass.GetInstance().LoadCurrentAttentionDetail(dateValue, timeValue, ((int)e.SignalTime.DayOfWeek + 1).ToString());
 
                 if (ModelClass.GetInstance().IsHaveAttention)
                 {
@@ -995,7 +999,7 @@ namespace WindowsForm
             // 
             // IndexColumn
             // 
-            this.IndexColumn.DataPropertyName = "";
+            this.IndexColumn.DataPropertyName = "Id";
             this.IndexColumn.HeaderText = "";
             this.IndexColumn.Name = "IQWmjCEAAHGSAkuNqA";
             this.IndexColumn.ReadOnly = true;
@@ -1003,7 +1007,7 @@ namespace WindowsForm
             // 
             // FirstDataColumn
             // 
-            this.FirstDataColumn.DataPropertyName = "";
+            this.FirstDataColumn.DataPropertyName = "关注内容";
             dataGridViewCellStyle5.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FirstDataColumn.DefaultCellStyle = dataGridViewCellStyle5;
             this.FirstDataColumn.HeaderText = "";
@@ -1013,7 +1017,7 @@ namespace WindowsForm
             // 
             // SecondDataColumn
             // 
-            this.SecondDataColumn.DataPropertyName = "";
+            this.SecondDataColumn.DataPropertyName = "时间";
             this.SecondDataColumn.HeaderText = "";
             this.SecondDataColumn.Name = "SecondDataColumn";
             this.SecondDataColumn.ReadOnly = true;
@@ -1021,7 +1025,7 @@ namespace WindowsForm
             // 
             // ThirdDataColumn
             // 
-            this.ThirdDataColumn.DataPropertyName = "";
+            this.ThirdDataColumn.DataPropertyName = "关注时间";
             dataGridViewCellStyle6.Font = new System.Drawing.Font("", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ThirdDataColumn.DefaultCellStyle = dataGridViewCellStyle6;
             this.ThirdDataColumn.HeaderText = "";

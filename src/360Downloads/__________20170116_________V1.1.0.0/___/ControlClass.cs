@@ -77,6 +77,53 @@ namespace WindowsForm
          
         #endregion
 
+        #region SubmitAttentionDetail() [插入一项新的关注]
+
+        /// <summary>
+        /// 插入一项新的关注
+        /// </summary>
+        /// <param name="stringWeekDay">提醒的日期或星期</param>
+        /// <param name="stringContent">关注内容</param>
+        /// <param name="stringTime">关注时间 (HH:mm:ss)</param>
+        /// <param name="stringDetail">关注说明</param>
+        /// <param name="stringSoundFile">铃声文件</param>
+        public void SubmitAttentionDetail(string stringWeekDay, string stringContent,
+            string stringTime, string stringDetail, string stringSoundFile)
+        {
+            string stringSql = String.Format(@"INSERT INTO TimerWindow(UserInputWeekDay, AttentionContent,
+                AttentionTime, AttentionDetail, AttentionSoundFile, CreateTime)
+                VALUES('{0}', '{1}', '{2}', '{3}', '{4}', '{5}')", EscapeSqlValue(stringWeekDay),
+                EscapeSqlValue(stringContent), EscapeSqlValue(stringTime), EscapeSqlValue(stringDetail),
+                EscapeSqlValue(stringSoundFile), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            SQLiteHelper.ExecuteNonQuery(stringSql);
+        }
+
+        #endregion
+
+        #region UpdateAttentionDetail() [根据编号更新指定的关注]
+
+        /// <summary>
+        /// 根据编号更新指定的关注
+        /// </summary>
+        /// <param name="stringId">当前关注事项的编号</param>
+        /// <param name="stringWeekDay">提醒的日期或星期</param>
+        /// <param name="stringContent">关注内容</param>
+        /// <param name="stringTime">关注时间 (HH:mm:ss)</param>
+        /// <param name="stringDetail">关注说明</param>
+        /// <param name="stringSoundFile">铃声文件</param>
+        public void UpdateAttentionDetail(string stringId, string stringWeekDay, string stringContent,
+            string stringTime, string stringDetail, string stringSoundFile)
+        {
+            string stringSql = String.Format(@"UPDATE TimerWindow SET UserInputWeekDay = '{0}',
+                AttentionContent = '{1}', AttentionTime = '{2}', AttentionDetail = '{3}',
+                AttentionSoundFile = '{4}' WHERE Id = '{5}'", EscapeSqlValue(stringWeekDay),
+                EscapeSqlValue(stringContent), EscapeSqlValue(stringTime), EscapeSqlValue(stringDetail),
+                EscapeSqlValue(stringSoundFile), EscapeSqlValue(stringId));
+            SQLiteHelper.ExecuteNonQuery(stringSql);
+        }
+
+        #endregion
+
         #region DeleteCurrentAttentionDetail() [根据编号删除指定的一项关注]
 
         /// <summary>
@@ -200,7 +247,7 @@ namespace WindowsForm
             UserInputWeekDay = '1' OR UserInputWeekDay = '2' OR 
             UserInputWeekDay = '3' OR UserInputWeekDay = '4' OR 
             UserInputWeekDay = '5' OR UserInputWeekDay = '6' OR 
-            UserInputWeekDay = '7' OR UserInputWeekDay LIKE '%{2}%') AND 
+            UserInputWeekDay = '7' OR UserInputWeekDay LIKE 'Select%{2}%') AND 
             AttentionTime = '{1}' Order By CreateTime", EscapeSqlValue(stringCurrentDate),
             EscapeSqlValue(stringCurrentTime), EscapeSqlValue(stringCurrentWeekDay));
 
@@ -274,6 +321,20 @@ namespace WindowsForm
         {
             string stringSql = @"SELECT * FROM Config";
             ModelClass.GetInstance().CurrentDataRowView = SQLiteHelper.ExecuteDataRow(stringSql);
+        }
+
+        #endregion
+
+        #region UpdateAttentionSettingDetail() [更新推迟提醒的分钟数]
+
+        /// <summary>
+        /// 更新推迟提醒的分钟数
+        /// </summary>
+        /// <param name="intTime">推迟提醒的分钟数</param>
+        public void UpdateAttentionSettingDetail(int intTime)
+        {
+            string stringSql = String.Format(@"UPDATE config SET Time = {0} WHERE Id = 1", intTime);
+            SQLiteHelper.ExecuteNonQuery(stringSql);
         }
 
         #endregion
@@ -410,8 +471,11 @@ namespace WindowsForm
         {
             string stringSql = String.Format(@"CREATE TABLE IF NOT EXISTS [Tb_RegisterInfo] (
             [Id] INTEGER PRIMARY KEY  NOT NULL ,
-            [NowTime] TEXT NOT NULL ,
-            [DayTime] TEXT NOT NULL)");
+            [DI4sIBVZM] TEXT NOT NULL ,
+            [TjT8n8SW1] INTEGER NOT NULL ,
+            [I5Wpo8nI7] TEXT NOT NULL ,
+            [OeUa6PVZM] INTEGER NOT NULL ,
+            [KH8xmfTmq] TEXT NOT NULL)");
             SQLiteHelper.ExecuteNonQuery(stringSql);
         }
 
@@ -463,8 +527,8 @@ namespace WindowsForm
                 }
             }
 
-            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET NowTime = '{0}',
-                        DayTime = '{1}_{2}'  WHERE Id = 1", EscapeSqlValue(stringSerialNumber), intSerialTimeType,
+            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET KH8xmfTmq = '{0}',
+                        OeUa6PVZM = {1}, I5Wpo8nI7 = '{2}'  WHERE Id = 1", EscapeSqlValue(stringSerialNumber), intSerialTimeType,
                     datetime.ToString("yyyy-MM-dd"));
 
             SQLiteHelper.ExecuteNonQuery(stringSql);
@@ -479,8 +543,8 @@ namespace WindowsForm
         /// </summary>
         public void SubmitRegisterTableDetail()
         {
-            string stringSql = String.Format(@"INSERT INTO Tb_RegisterInfo(NowTime, DayTime)
-                                VALUES('{0}', '3_{1}')", DateTime.Now.ToString("yyyy-MM-dd"), 
+            string stringSql = String.Format(@"INSERT INTO Tb_RegisterInfo(DI4sIBVZM, TjT8n8SW1, I5Wpo8nI7, OeUa6PVZM, KH8xmfTmq)
+                                VALUES('{0}', 90, '{1}', 3, '')", DateTime.Now.ToString("yyyy-MM-dd"), 
                         DateTime.Now.AddDays(90.0).ToString("yyyy-MM-dd"));
 
             SQLiteHelper.ExecuteNonQuery(stringSql);
@@ -495,8 +559,8 @@ namespace WindowsForm
         /// </summary>
         public void UpdateRegisterTableDetail(int intDayUse)
         {
-            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET NowTime = '{0}',
-                            DayTime = '{1}_{2}'  WHERE Id = 1", DateTime.Now.ToString("yyyy-MM-dd"),
+            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET DI4sIBVZM = '{0}',
+                            TjT8n8SW1 = {1}, I5Wpo8nI7 = '{2}'  WHERE Id = 1", DateTime.Now.ToString("yyyy-MM-dd"),
                     intDayUse, DateTime.Now.AddDays(intDayUse).ToString("yyyy-MM-dd"));
 
             SQLiteHelper.ExecuteNonQuery(stringSql);
@@ -507,8 +571,8 @@ namespace WindowsForm
         /// </summary>
         public void UpdateRegisterTableDetail(string stringDateTimeLast, int intDayUse)
         {
-            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET NowTime = '{0}',
-                            DayTime = '{1}_'  WHERE Id = 1", EscapeSqlValue(stringDateTimeLast), intDayUse);
+            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET DI4sIBVZM = '{0}',
+                            TjT8n8SW1 = {1}  WHERE Id = 1", EscapeSqlValue(stringDateTimeLast), intDayUse);
 
             SQLiteHelper.ExecuteNonQuery(stringSql);
         }
@@ -522,7 +586,7 @@ namespace WindowsForm
         /// </summary>
         public void UpdateRegisterLastDateTimeDetail(string stringDateTimeLast)
         {
-            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET NowTime = '{0}' WHERE Id = 1", EscapeSqlValue(stringDateTimeLast));
+            string stringSql = String.Format(@"UPDATE Tb_RegisterInfo SET DI4sIBVZM = '{0}' WHERE Id = 1", EscapeSqlValue(stringDateTimeLast));
             SQLiteHelper.ExecuteNonQuery(stringSql);
         }
 

@@ -234,7 +234,7 @@ namespace WindowsForm
                     label4.Text = attentionTable.Rows[0]["AttentionTime"].ToString();
                     if (attentionTable.Rows[0]["AttentionDetail"].ToString() != "")
                     {
-                        label4.Text = attentionTable.Rows[0]["AttentionDetail"].ToString();
+                        textBox1.Text += Environment.NewLine + attentionTable.Rows[0]["AttentionDetail"].ToString();
                     }
                     textBox3.Text = attentionTable.Rows[0]["CreateTime"].ToString();
                     if (attentionTable.Rows[0]
