@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace WindowsForm
@@ -193,8 +194,13 @@ namespace WindowsForm
 
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                ControlClass.GetInstance().SubmitAttentionDetail(dataRow["时间"].ToString(), dataRow["关注内容"].ToString(),
-                    dataRow["关注时间"].ToString(), dataRow["关注说明"].ToString(), "");
+                //日期和时间的单元格写成 ProcessTimer 比较的格式
+                object date = dataRow["时间"];
+                object time = dataRow["关注时间"];
+                ControlClass.GetInstance().SubmitAttentionDetail(
+                    date is DateTime ? ((DateTime)date).ToString(FormTimerWindowDetail.DateFormat, CultureInfo.InvariantCulture) : date.ToString(),
+                    dataRow["关注内容"].ToString(), time is DateTime ? ((DateTime)time).ToString("HH:mm:ss") : time.ToString(),
+                    dataRow["关注说明"].ToString(), "");
             }
 
             ModelClass.GetInstance().IsDataChanged = true;

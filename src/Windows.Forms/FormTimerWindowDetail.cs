@@ -39,7 +39,7 @@ namespace WindowsForm
         /// <summary>
         /// 指定日期的保存格式，与 FormTimerWindow.ProcessTimer 的日期相同
         /// </summary>
-        private const string DateFormat = "yyyy년MM월dd일";
+        internal const string DateFormat = "yyyy년MM월dd일";
 
         #endregion
 

@@ -101,7 +101,8 @@ namespace System.Data.OleDb
             this.connection = connection;
         }
 
-        /// <summary>Fills the sheet named in "select * from [Sheet]" into a table, its first row as the column names.</summary>
+        /// <summary>Fills the sheet named in "select * from [Sheet]" into a table, its first row as the column names;
+        /// the cells keep the types that the file gives them (text, number, DateTime).</summary>
         public int Fill(DataSet dataSet, string srcTable)
         {
             DataTable sheet = connection.GetSheet(Regex.Match(selectCommandText, @"\[(.*)\]").Groups[1].Value);
@@ -113,7 +114,7 @@ namespace System.Data.OleDb
             foreach (object header in sheet.Rows[0].ItemArray)
             {
                 string name = Convert.ToString(header);
-                table.Columns.Add(name == "" || table.Columns.Contains(name) ? "F" + (table.Columns.Count + 1) : name);
+                table.Columns.Add(name == "" || table.Columns.Contains(name) ? "F" + (table.Columns.Count + 1) : name, typeof(object));
             }
             for (int i = 1; i < sheet.Rows.Count; i++)
             {
