@@ -43,7 +43,7 @@ namespace System.Data.OleDb
                         }
                         while (sheet.Columns.Count < values.Length)
                         {
-                            sheet.Columns.Add();
+                            sheet.Columns.Add(new DataColumn(null, typeof(object)));
                         }
                         sheet.Rows.Add(values);
                     }
