@@ -78,6 +78,7 @@ namespace WindowsForm
                 {
                     this.WindowState = FormWindowState.Minimized;
                     this.Visible = false;
+                    this.Shown += delegate { this.Visible = false; }; // Application.Run 이 폼을 다시 표시하므로 표시된 후 숨김
                 }
             }
         }
