@@ -12,8 +12,6 @@ namespace WindowsForm
     {
         #region 字段
 
-        private System.ComponentModel.IContainer components = null;
-
         private Label labelFile;
         private TextBox textBoxFile;
         private Button buttonBrowse;
@@ -27,23 +25,6 @@ namespace WindowsForm
         /// 工作表必须有的列，即关注列表的列名
         /// </summary>
         private static readonly string[] ImportColumnName = { "时间", "关注内容", "关注时间", "关注说明" };
-
-        #endregion
-
-        #region Dispose() [确保所有的资源被合理的释放]
-
-        /// <summary>
-        /// 确保所有的资源被合理的释放
-        /// </summary>
-        /// <param name="disposing">当前资源是否要被释放</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 

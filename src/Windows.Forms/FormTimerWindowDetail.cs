@@ -14,8 +14,6 @@ namespace WindowsForm
     {
         #region 字段
 
-        private System.ComponentModel.IContainer components = null;
-
         private Label labelContent;
         private TextBox textBoxContent;
         private Label labelDetail;
@@ -40,23 +38,6 @@ namespace WindowsForm
         /// 指定日期的保存格式，与 FormTimerWindow.ProcessTimer 的日期相同
         /// </summary>
         internal const string DateFormat = "yyyy년MM월dd일";
-
-        #endregion
-
-        #region Dispose() [确保所有的资源被合理的释放]
-
-        /// <summary>
-        /// 确保所有的资源被合理的释放
-        /// </summary>
-        /// <param name="disposing">当前资源是否要被释放</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 

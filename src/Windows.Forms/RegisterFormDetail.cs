@@ -10,31 +10,12 @@ namespace WindowsForm
     {
         #region 字段
 
-        private System.ComponentModel.IContainer components = null;
-
         private Label labelSerialNumber;
         private TextBox textBoxSerialNumber;
         private Label labelRegisterCode;
         private TextBox textBoxRegisterCode;
         private Button buttonRegister;
         private Button buttonCancel;
-
-        #endregion
-
-        #region Dispose() [确保所有的资源被合理的释放]
-
-        /// <summary>
-        /// 确保所有的资源被合理的释放
-        /// </summary>
-        /// <param name="disposing">当前资源是否要被释放</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 
