@@ -75,20 +75,23 @@ namespace WindowsForm
         {
             string strConn;
             strConn = "Provider=Microsoft.Jet.OleDb.4.0;" + "Data Source=" + stringExcelFile + ";" + "Extended Properties=Excel 8.0;";
-            OleDbConnection OleDbConn = new OleDbConnection(strConn);
-            OleDbConn.Open();
-            string stringTableName = GetFirstExcelSheetName(stringExcelFile);  //获得第1个Sheet的名字
-            if (stringTableName.Trim() != "")
+            using (OleDbConnection OleDbConn = new OleDbConnection(strConn))  //Fill 出错时也关闭连接
             {
-                string strExcel = string.Format(@"select * from [{0}]", stringTableName.Replace("]", ""));
-                OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel, OleDbConn);
-                DataSet dataSet = new DataSet();
-                adapter.Fill(dataSet, "ExcelInfo");
+                OleDbConn.Open();
+                string stringTableName = GetFirstExcelSheetName(stringExcelFile);  //获得第1个Sheet的名字
+                if (stringTableName.Trim() != "")
+                {
+                    //GetExcelSheetNames 去掉了表名末尾的$，查询时要加回来
+                    string strExcel = string.Format(@"select * from [{0}$]", stringTableName.Replace("]", ""));
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel, OleDbConn);
+                    DataSet dataSet = new DataSet();
+                    adapter.Fill(dataSet, "ExcelInfo");
+                    OleDbConn.Close();
+                    return dataSet.Tables[0];
+                }
                 OleDbConn.Close();
-                return dataSet.Tables[0];
+                return null;
             }
-            OleDbConn.Close();
-            return null;
         }
 
         /// <summary>
@@ -96,7 +99,7 @@ namespace WindowsForm
 
         /// </summary>
         /// <param name="stringExcelFile">这是文件存储的绝对路径+文件名  如： E:\data.xls </param>
-        /// <param name="stringSheetName">特定Sheet表名</param>
+        /// <param name="stringSheetName">特定Sheet表名（GetExcelSheetNames 返回的、不带$的表名）</param>
         /// <returns></returns>
         /// 返回的是datatable
         public static System.Data.DataTable GetExcelSelectSheetTable(string stringExcelFile, string stringSheetName)  //获取刚刚已经保存的指定Sheet表
@@ -104,19 +107,21 @@ namespace WindowsForm
         {
             string strConn;
             strConn = "Provider=Microsoft.Jet.OleDB.4.0;" + "Data Source=" + stringExcelFile + ";" + "Extended Properties=Excel 8.0;";
-            OleDbConnection OleDbConn = new OleDbConnection(strConn);
-            OleDbConn.Open();
-            if (stringSheetName.Trim() != "")
+            using (OleDbConnection OleDbConn = new OleDbConnection(strConn))  //Fill 出错时也关闭连接
             {
-                string strExcel = string.Format(@"select * from [{0}]", stringSheetName.Replace("]", ""));      //SQL语句
-                OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel, OleDbConn);
-                DataSet dataSet = new DataSet();
-                adapter.Fill(dataSet, stringSheetName);
+                OleDbConn.Open();
+                if (stringSheetName.Trim() != "")
+                {
+                    string strExcel = string.Format(@"select * from [{0}$]", stringSheetName.Replace("]", ""));      //SQL语句
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel, OleDbConn);
+                    DataSet dataSet = new DataSet();
+                    adapter.Fill(dataSet, stringSheetName);
+                    OleDbConn.Close();
+                    return dataSet.Tables[0];
+                }
                 OleDbConn.Close();
-                return dataSet.Tables[0];
+                return null;
             }
-            OleDbConn.Close();
-            return null;
 
         }
     }

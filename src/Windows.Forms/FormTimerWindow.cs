@@ -57,6 +57,11 @@ namespace WindowsForm
         bool IsNotRegistDownloadDetail;
 
         /// <summary>
+        /// 상태바 및 알림 타이머
+        /// </summary>
+        System.Timers.Timer timer;
+
+        /// <summary>
         /// 생성자
         /// </summary>
         public FormTimerWindow(string[] args)
@@ -92,6 +97,10 @@ namespace WindowsForm
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (timer != null))
+            {
+                timer.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -392,7 +401,13 @@ namespace WindowsForm
         /// </summary>
         void SetTimerDetail()
         {
-            System.Timers.Timer timer = new System.Timers.Timer();
+            if (timer != null)
+            {
+                timer.Dispose(); // 기본 외관을 다시 세팅할 때 이전 타이머 정리
+            }
+
+            timer = new System.Timers.Timer();
+            timer.SynchronizingObject = this; // 경과 이벤트를 UI 스레드에서 차례로 처리
             timer.Interval = 1000; // 타이머 간격 설정(ms://1초에 한번)
             timer.Elapsed += new System.Timers.ElapsedEventHandler(ProcessTimer);
             timer.Enabled = true;

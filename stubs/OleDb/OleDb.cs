@@ -54,10 +54,6 @@ namespace System.Data.OleDb
         /// <summary>The sheets of the open workbook, one table each, with their rows as read.</summary>
         internal DataTable GetSheet(string name)
         {
-            if (!name.EndsWith("$"))
-            {
-                name += "$";
-            }
             if (workbook == null || !workbook.Tables.Contains(name))
             {
                 throw new InvalidOperationException("The sheet '" + name + "' is not in " + dataSource);

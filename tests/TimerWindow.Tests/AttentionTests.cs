@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using WindowsForm;
 using Xunit;
@@ -112,34 +114,46 @@ namespace TimerWindow.Tests
             Assert.Null(model.AttentionTable);
         }
 
+        private static void PumpMessages(int milliseconds)
+        {
+            Stopwatch stopwatch = Stopwatch.StartNew();
+            while (stopwatch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         [Fact]
-        public void DueReminder_OpensTheReminderWindowAndIsPutOffByConfigTime()
+        public void DueReminder_OpensOneReminderWindowOnTheMainThreadAndIsPutOffByConfigTime()
         {
             FieldInfo parked = typeof(FormTimerWindow).GetField("IsAlreadyRegister_Download_Or_Normal", BindingFlags.NonPublic | BindingFlags.Instance);
-            string shown = null;
+            List<string> shown = new List<string>();
+            List<Thread> shownOn = new List<Thread>();
+            DateTime due;
             using (DialogWatcher watcher = new DialogWatcher())
+            using (FormTimerWindow form = TestDatabase.StartMainForm())
             {
-                FormTimerWindow form = TestDatabase.StartMainForm();
-                DateTime due = DateTime.Now.AddSeconds(3);
+                form.Show();  // as Application.Run does
+                // a registration that succeeds sets the default appearance, and so the timer, once more
+                ModelClass.GetInstance().IsDataChanged = true;
+                TestDatabase.Invoke(form, "RegisterFormClosedEvent", null, null);
+                due = DateTime.Now.AddSeconds(3);
                 ControlClass.GetInstance().SubmitAttentionDetail("Select:" + ((int)due.DayOfWeek + 1), "喝水", due.ToString("HH:mm:ss"), "一杯", "");
                 watcher.OnDialog = view =>
                 {
-                    string text = ((TextBox)TestDatabase.Field(view, "textBox1")).Text;
+                    shownOn.Add(Thread.CurrentThread);
+                    shown.Add(((TextBox)TestDatabase.Field(view, "textBox1")).Text);
+                    PumpMessages(1100);  // the window stays open while the timer ticks on
                     TestDatabase.Invoke(view, "button1_Click", null, EventArgs.Empty);
-                    shown = text;
                 };
                 parked.SetValue(form, false);
-                Stopwatch stopwatch = Stopwatch.StartNew();
-                while (shown == null && stopwatch.ElapsedMilliseconds < 10000)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                PumpMessages(6000);
                 parked.SetValue(form, true);
-                System.Threading.Thread.Sleep(1500);  // the timer's tick in flight ends
-                Assert.Equal("喝水" + Environment.NewLine + "一杯", shown);
-                Assert.Equal(due.AddMinutes(5).ToString("HH:mm:ss"), AllAttentions().Rows[0]["关注时间"]);
             }
+            Assert.Equal(new[] { "喝水" + Environment.NewLine + "一杯" }, shown);
+            Assert.Same(Thread.CurrentThread, shownOn[0]);
+            Assert.Equal(due.AddMinutes(5).ToString("HH:mm:ss"), AllAttentions().Rows[0]["关注时间"]);
         }
 
         [Fact]

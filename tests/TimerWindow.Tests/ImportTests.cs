@@ -25,6 +25,7 @@ namespace TimerWindow.Tests
         {
             Assert.Equal(new[] { "说明", "提醒" }, FileHelper.GetExcelSheetNames(ExcelFile));
             Assert.Equal("说明", FileHelper.GetFirstExcelSheetName(ExcelFile));
+            Assert.Equal("名称", FileHelper.GetExcelFirstSheetTable(ExcelFile).Columns[0].ColumnName);
 
             DataTable sheet = FileHelper.GetExcelSelectSheetTable(ExcelFile, "提醒");
 
