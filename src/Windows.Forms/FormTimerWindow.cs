@@ -98,10 +98,6 @@ namespace WindowsForm
             {
                 components.Dispose();
             }
-            if (disposing && (timer != null))
-            {
-                timer.Dispose();
-            }
             base.Dispose(disposing);
         }
 
@@ -407,6 +403,7 @@ namespace WindowsForm
             }
 
             timer = new System.Timers.Timer();
+            this.components.Add(timer); // 폼과 함께 정리
             timer.SynchronizingObject = this; // 경과 이벤트를 UI 스레드에서 차례로 처리
             timer.Interval = 1000; // 타이머 간격 설정(ms://1초에 한번)
             timer.Elapsed += new System.Timers.ElapsedEventHandler(ProcessTimer);

@@ -129,7 +129,7 @@ namespace TimerWindow.Tests
         {
             FieldInfo parked = typeof(FormTimerWindow).GetField("IsAlreadyRegister_Download_Or_Normal", BindingFlags.NonPublic | BindingFlags.Instance);
             List<string> shown = new List<string>();
-            List<Thread> shownOn = new List<Thread>();
+            Thread shownOn = null;
             DateTime due;
             using (DialogWatcher watcher = new DialogWatcher())
             using (FormTimerWindow form = TestDatabase.StartMainForm())
@@ -142,7 +142,7 @@ namespace TimerWindow.Tests
                 ControlClass.GetInstance().SubmitAttentionDetail("Select:" + ((int)due.DayOfWeek + 1), "喝水", due.ToString("HH:mm:ss"), "一杯", "");
                 watcher.OnDialog = view =>
                 {
-                    shownOn.Add(Thread.CurrentThread);
+                    shownOn = Thread.CurrentThread;
                     shown.Add(((TextBox)TestDatabase.Field(view, "textBox1")).Text);
                     PumpMessages(1100);  // the window stays open while the timer ticks on
                     TestDatabase.Invoke(view, "button1_Click", null, EventArgs.Empty);
@@ -152,7 +152,7 @@ namespace TimerWindow.Tests
                 parked.SetValue(form, true);
             }
             Assert.Equal(new[] { "喝水" + Environment.NewLine + "一杯" }, shown);
-            Assert.Same(Thread.CurrentThread, shownOn[0]);
+            Assert.Same(Thread.CurrentThread, shownOn);
             Assert.Equal(due.AddMinutes(5).ToString("HH:mm:ss"), AllAttentions().Rows[0]["关注时间"]);
         }
 
