@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using gHP6sY23v60fClAxM4;
 namespace WindowsForm
 {
    public class PrintHelperClass
@@ -63,7 +62,7 @@ namespace WindowsForm
                }
                catch (Exception ex)
                {
-                   MessageBox.Show(ex.Message, IeWaJmt4YaSaKnhNKE.bn(19284), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                   MessageBox.Show(ex.Message, StringConstants.GetString(19284), MessageBoxButtons.OK, MessageBoxIcon.Error);
                }
            }
           [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,7 +155,7 @@ namespace WindowsForm
                }
                catch (Exception ex)
                {
-                   MessageBox.Show(ex.Message, IeWaJmt4YaSaKnhNKE.bn(19298), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                   MessageBox.Show(ex.Message, StringConstants.GetString(19298), MessageBoxButtons.OK, MessageBoxIcon.Error);
                }
            }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
-using xueocHiTw4KYh8EOo0;
 namespace WindowsForm
 {
     static class Program
@@ -11,7 +10,7 @@ namespace WindowsForm
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main(string[] args)
         {
-            Process instance = l6JVEuL0BsRvUk4ktv.BsRZvUk4k();
+            Process instance = SingleInstance.GetRunningInstance();
             if (instance == null)
             {
                 Application.EnableVisualStyles();
@@ -20,7 +19,7 @@ namespace WindowsForm
             }
             else
             {
-                l6JVEuL0BsRvUk4ktv.tvxrueocH(instance);
+                SingleInstance.ShowRunningInstance(instance);
             }
         }
     }

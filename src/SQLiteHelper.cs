@@ -2,7 +2,6 @@ using System.Data.SQLite;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using gHP6sY23v60fClAxM4;
 namespace WindowsForm
 {
     /// <summary>
@@ -13,8 +12,8 @@ namespace WindowsForm
         [MethodImpl(MethodImplOptions.NoInlining)]
         static SQLiteConnection BuildConn()
         {
-            SQLiteConnection conn = new SQLiteConnection(string.Format(IeWaJmt4YaSaKnhNKE.bn(19136), Application.StartupPath));
-            conn.SetPassword(IeWaJmt4YaSaKnhNKE.bn(19214));
+            SQLiteConnection conn = new SQLiteConnection(string.Format(StringConstants.GetString(19136), Application.StartupPath));
+            conn.SetPassword(StringConstants.GetString(19214));
             conn.Open();
             return conn;
         }
@@ -148,7 +147,7 @@ namespace WindowsForm
             {
                 PrepareCommand(cmd, conn, cmdText, p);
                 SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
-                da.Fill(ds, (pageIndex - 1) * pageSize, pageSize, IeWaJmt4YaSaKnhNKE.bn(19268));
+                da.Fill(ds, (pageIndex - 1) * pageSize, pageSize, StringConstants.GetString(19268));
             }
             return ds;
         }

@@ -486,7 +486,7 @@ namespace WindowsForm
 
         void OpenUpdateAttentionDetail(DataGridViewRow row)
         {
-            String attentionIndex = row.Cells["IQWmjCEAAHGSAkuNqA"].Value.ToString();
+            String attentionIndex = row.Cells["IndexColumn"].Value.ToString();
 
             if (attentionIndex.Trim() != "")
             {
@@ -575,7 +575,7 @@ namespace WindowsForm
             }
 
             DataGridViewRow row = DataViewGridViewList.SelectedRows[0];
-            String attentionIndex = row.Cells["IQWmjCEAAHGSAkuNqA"].Value.ToString();
+            String attentionIndex = row.Cells["IndexColumn"].Value.ToString();
 
             if (attentionIndex.Trim() != "")
             {
@@ -1014,7 +1014,7 @@ namespace WindowsForm
             // 
             this.IndexColumn.DataPropertyName = "Id";
             this.IndexColumn.HeaderText = "";
-            this.IndexColumn.Name = "IQWmjCEAAHGSAkuNqA";
+            this.IndexColumn.Name = "IndexColumn";
             this.IndexColumn.ReadOnly = true;
             this.IndexColumn.Visible = false;
             // 

@@ -1,10 +1,10 @@
 using System.Runtime.CompilerServices;
-namespace gHP6sY23v60fClAxM4
+namespace WindowsForm
 {
     /// <summary>
     /// 字符串常量类
     /// </summary>
-    public class IeWaJmt4YaSaKnhNKE
+    public class StringConstants
     {
         /// <summary>
         /// 根据编号获取字符串常量
@@ -12,7 +12,7 @@ namespace gHP6sY23v60fClAxM4
         /// <param name="intIndex">字符串的编号</param>
         /// <returns>对应的字符串</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string bn(int intIndex)
+        public static string GetString(int intIndex)
         {
             switch (intIndex)
             {

@@ -4,12 +4,12 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-namespace xueocHiTw4KYh8EOo0
+namespace WindowsForm
 {
     /// <summary>
     /// 程序单实例运行类
     /// </summary>
-    public class l6JVEuL0BsRvUk4ktv
+    public class SingleInstance
     {
         [DllImport("user32.dll")]
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
@@ -22,7 +22,7 @@ namespace xueocHiTw4KYh8EOo0
         /// </summary>
         /// <returns>另一个进程，没有则返回 null</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Process BsRZvUk4k()
+        public static Process GetRunningInstance()
         {
             Process current = Process.GetCurrentProcess();
             string stringExeName = Path.GetFileName(Assembly.GetEntryAssembly().Location);
@@ -59,7 +59,7 @@ namespace xueocHiTw4KYh8EOo0
         /// </summary>
         /// <param name="instance">另一个进程</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void tvxrueocH(Process instance)
+        public static void ShowRunningInstance(Process instance)
         {
             //Mono 下 MainWindowHandle 为 0，没有可以激活的窗口
             if (instance.MainWindowHandle != IntPtr.Zero)
