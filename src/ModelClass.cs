@@ -1,12 +1,10 @@
 using System.Data;
-using System.Runtime.CompilerServices;
 namespace WindowsForm
 {
    public class ModelClass
     {
        static ModelClass model = null;
        public int SystemSkinIndex;
-       [MethodImpl(MethodImplOptions.NoInlining)]
        public static ModelClass GetInstance()
        {
            if (model == null)

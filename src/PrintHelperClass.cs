@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 namespace WindowsForm
 {
    public class PrintHelperClass
@@ -23,7 +22,6 @@ namespace WindowsForm
        private ArrayList arrColumnLefts = new ArrayList();
 
        private ArrayList arrColumnWidths = new ArrayList();
-           [MethodImpl(MethodImplOptions.NoInlining)]
            public PrintHelperClass(System.Windows.Forms.DataGridView dGView, string title)
            {
                StringTitle = title;
@@ -39,7 +37,6 @@ namespace WindowsForm
                    printdoc.Print();
                }
            }
-          [MethodImpl(MethodImplOptions.NoInlining)]
            private void printdoc_BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
            {
                try
@@ -65,7 +62,6 @@ namespace WindowsForm
                    MessageBox.Show(ex.Message, StringConstants.GetString(19284), MessageBoxButtons.OK, MessageBoxIcon.Error);
                }
            }
-          [MethodImpl(MethodImplOptions.NoInlining)]
            private void printdoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
            {
                try

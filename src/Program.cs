@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Diagnostics;
 namespace WindowsForm
 {
     static class Program
     {
         [STAThread]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main(string[] args)
         {
             Process instance = SingleInstance.GetRunningInstance();

@@ -1,7 +1,6 @@
 using System.Data.SQLite;
 using System.Data;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 namespace WindowsForm
 {
     /// <summary>
@@ -9,7 +8,6 @@ namespace WindowsForm
     /// </summary>
     public class SQLiteHelper
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static SQLiteConnection BuildConn()
         {
             SQLiteConnection conn = new SQLiteConnection(string.Format(StringConstants.GetString(19136), Application.StartupPath));
@@ -17,7 +15,6 @@ namespace WindowsForm
             conn.Open();
             return conn;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void PrepareCommand(SQLiteCommand command, SQLiteConnection conn, string cmdText, params object[] parameters)
         {
             if (conn.State != ConnectionState.Open)
@@ -37,12 +34,10 @@ namespace WindowsForm
                 }
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataSet ExecuteDataset(string cmdText)
         {
             return ExecuteDataset(cmdText, null);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataSet ExecuteDataset(string cmdText, params object[] p)
         {
             DataSet ds = new DataSet();
@@ -55,12 +50,10 @@ namespace WindowsForm
             }
             return ds;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataRow ExecuteDataRow(string cmdText)
         {
             return ExecuteDataRow(cmdText, null);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataRow ExecuteDataRow(string cmdText, params object[] p)
         {
             DataSet ds = ExecuteDataset(cmdText, p);
@@ -73,12 +66,10 @@ namespace WindowsForm
                 return null;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ExecuteNonQuery(string cmdText)
         {
             return ExecuteNonQuery(cmdText, null);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ExecuteNonQuery(string cmdText, params object[] p)
         {
             SQLiteCommand cmd = new SQLiteCommand();
@@ -88,7 +79,6 @@ namespace WindowsForm
                 return cmd.ExecuteNonQuery();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static SQLiteDataReader ExecuteReader(string cmdText)
         {
             return ExecuteReader(cmdText, null);
@@ -96,7 +86,6 @@ namespace WindowsForm
 
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static SQLiteDataReader ExecuteReader(string cmdText, params object[] p)
         {
             SQLiteCommand cmd = new SQLiteCommand();
@@ -113,12 +102,10 @@ namespace WindowsForm
                 throw;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static object ExecuteScalar(string cmdText)
         {
             return ExecuteScalar(cmdText, null);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static object ExecuteScalar(string cmdText, params object[] p)
         {
             SQLiteCommand cmd = new SQLiteCommand();
@@ -129,12 +116,10 @@ namespace WindowsForm
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataSet ExecutePager(ref int recordCount, int pageIndex, int pageSize, string cmdText, string countText)
         {
             return ExecutePager(ref recordCount, pageIndex, pageSize, cmdText, countText, null);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataSet ExecutePager(ref int recordCount, int pageIndex, int pageSize, string cmdText, string countText, params object[] p)
         {
             if (recordCount < 0)

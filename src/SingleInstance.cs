@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 namespace WindowsForm
 {
@@ -21,7 +20,6 @@ namespace WindowsForm
         /// 获取已经运行的本程序的另一个进程
         /// </summary>
         /// <returns>另一个进程，没有则返回 null</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Process GetRunningInstance()
         {
             Process current = Process.GetCurrentProcess();
@@ -58,7 +56,6 @@ namespace WindowsForm
         /// 将另一个进程的窗口显示到最前面
         /// </summary>
         /// <param name="instance">另一个进程</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ShowRunningInstance(Process instance)
         {
             //Mono 下 MainWindowHandle 为 0，没有可以激活的窗口

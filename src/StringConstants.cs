@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 namespace WindowsForm
 {
     /// <summary>
@@ -11,7 +10,6 @@ namespace WindowsForm
         /// </summary>
         /// <param name="intIndex">字符串的编号</param>
         /// <returns>对应的字符串</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetString(int intIndex)
         {
             switch (intIndex)
