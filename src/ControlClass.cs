@@ -197,9 +197,8 @@ namespace WindowsForm
             ModelClass.GetInstance().ResultTable = dataTable;
         }
 
-        private string switchWeek(string p)
+        private string switchWeek(string stringValue)
         {
-            string stringValue = p;
             string[] stringDate = stringValue.Split(':');
             string stringReturn = stringDate[0];
             if (stringDate.Length > 1)

@@ -74,8 +74,8 @@ namespace WindowsForm
                    {
                        foreach (DataGridViewColumn GridCol in dGViewPrint.Columns)
                        {
-                           intColumnWidth = (int)Math.Floor((double)((double)GridCol.Width / DataGridViewWidth * DataGridViewWidth
-                               * ((double)e.MarginBounds.Width / (double)DataGridViewWidth)));
+                           intColumnWidth = (int)Math.Floor((double)GridCol.Width / DataGridViewWidth * DataGridViewWidth
+                               * ((double)e.MarginBounds.Width / DataGridViewWidth));
                            intHeaderHeight = (int)(e.Graphics.MeasureString(GridCol.HeaderText, GridCol.InheritedStyle.Font, intColumnWidth).Height) + 11;
                            arrColumnLefts.Add(intLeft);
                            arrColumnWidths.Add(intColumnWidth);
@@ -128,8 +128,8 @@ namespace WindowsForm
                                {
                                    e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font, new
                                        SolidBrush(Cel.InheritedStyle.ForeColor), new
-                                       RectangleF((int)arrColumnLefts[intColumnIndex], (float)intTop,
-                                       (int)arrColumnWidths[intColumnIndex], (float)intRowHeight), strFormat);
+                                       RectangleF((int)arrColumnLefts[intColumnIndex], intTop,
+                                       (int)arrColumnWidths[intColumnIndex], intRowHeight), strFormat);
                                }
                                e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[intColumnIndex],
                                intTop, (int)arrColumnWidths[intColumnIndex], intRowHeight));
