@@ -72,7 +72,7 @@ namespace WindowsForm
         public void SetSelectAttentionDetail(string stringId)
         {
             string stringSql = String.Format(@"SELECT * FROM TimerWindow WHERE Id = '{0}'", EscapeSqlValue(stringId));
-            ModelClass.GetInstance().CurrentDataRowView = SQLiteHelper.ExecuteDataRow(stringSql);
+            ModelClass.GetInstance().CurrentDataRow = SQLiteHelper.ExecuteDataRow(stringSql);
         }
          
         #endregion
@@ -319,7 +319,7 @@ namespace WindowsForm
         public void LoadCurrentAttentionSettingDetail()
         {
             string stringSql = @"SELECT * FROM Config";
-            ModelClass.GetInstance().CurrentDataRowView = SQLiteHelper.ExecuteDataRow(stringSql);
+            ModelClass.GetInstance().CurrentDataRow = SQLiteHelper.ExecuteDataRow(stringSql);
         }
 
         #endregion

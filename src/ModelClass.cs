@@ -15,7 +15,7 @@ namespace WindowsForm
        }
 
        public System.Data.DataTable ResultTable;
-       public System.Data.DataRow CurrentDataRowView;
+       public System.Data.DataRow CurrentDataRow;
        public bool IsDataChanged;
        public bool IsDeleteSuccess;
        public bool IsHaveAttention;

@@ -529,7 +529,7 @@ namespace WindowsForm
             ModelClass.GetInstance().IsDataChanged = false;
 
             // 데이터 테이블 설정 수행
-            ModelClass.GetInstance().CurrentDataRowView = null;
+            ModelClass.GetInstance().CurrentDataRow = null;
 
             // 폼 생성
             FormTimerWindowDetail formTimerWindowDetail = new FormTimerWindowDetail();
@@ -666,7 +666,7 @@ namespace WindowsForm
         {
             if (e.Button == MouseButtons.Left)
             {
-                LeftLicButtonClickEventDetail();
+                LeftButtonClickEventDetail();
             }
         }
 
@@ -679,11 +679,11 @@ namespace WindowsForm
         {
             if (WindowState == FormWindowState.Minimized)
             {
-                LeftLicButtonClickEventDetail();
+                LeftButtonClickEventDetail();
             }
         }
 
-        void LeftLicButtonClickEventDetail()
+        void LeftButtonClickEventDetail()
         {
             this.Visible = true;
             this.WindowState = FormWindowState.Normal;

@@ -182,7 +182,7 @@ namespace WindowsForm
             }
             comboBoxSound.SelectedIndex = 0;
 
-            DataRow dataRow = ModelClass.GetInstance().CurrentDataRowView;
+            DataRow dataRow = ModelClass.GetInstance().CurrentDataRow;
             if (dataRow == null)
             {
                 return;
@@ -254,7 +254,7 @@ namespace WindowsForm
             }
 
             string stringTime = dateTimePickerTime.Value.ToString("HH:mm:ss");
-            DataRow dataRow = ModelClass.GetInstance().CurrentDataRowView;
+            DataRow dataRow = ModelClass.GetInstance().CurrentDataRow;
             if (dataRow == null)
             {
                 ControlClass.GetInstance().SubmitAttentionDetail(stringWeekDay, textBoxContent.Text,

@@ -74,9 +74,9 @@ namespace WindowsForm
 
             //绑定系统设置的数据
             ControlClass.GetInstance().LoadCurrentAttentionSettingDetail();
-            if (ModelClass.GetInstance().CurrentDataRowView != null)
+            if (ModelClass.GetInstance().CurrentDataRow != null)
             {
-                textBoxTime.Text = ModelClass.GetInstance().CurrentDataRowView["Time"].ToString();
+                textBoxTime.Text = ModelClass.GetInstance().CurrentDataRow["Time"].ToString();
             }
         }
 

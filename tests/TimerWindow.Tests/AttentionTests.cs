@@ -27,7 +27,7 @@ namespace TimerWindow.Tests
         private static void SaveDetail(DataRow currentRow, Action<FormTimerWindowDetail> fill)
         {
             ModelClass.GetInstance().IsDataChanged = false;
-            ModelClass.GetInstance().CurrentDataRowView = currentRow;
+            ModelClass.GetInstance().CurrentDataRow = currentRow;
             using (FormTimerWindowDetail detail = new FormTimerWindowDetail())
             {
                 fill(detail);
@@ -54,7 +54,7 @@ namespace TimerWindow.Tests
             Assert.Equal("Select  每周日 、一", listed["时间"]);
 
             ControlClass.GetInstance().SetSelectAttentionDetail(listed["Id"].ToString());
-            SaveDetail(ModelClass.GetInstance().CurrentDataRowView, detail =>
+            SaveDetail(ModelClass.GetInstance().CurrentDataRow, detail =>
             {
                 CheckBox[] week = (CheckBox[])TestDatabase.Field(detail, "checkBoxWeek");
                 Assert.True(week[6].Checked && week[0].Checked && !week[1].Checked);
