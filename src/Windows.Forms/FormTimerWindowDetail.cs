@@ -246,6 +246,11 @@ namespace WindowsForm
                         weekDays.Add((string)checkBox.Tag);
                     }
                 }
+                if (weekDays.Count == 0)
+                {
+                    MessageBox.Show("请选择每周提醒的日期。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 stringWeekDay = "Select:" + String.Join(",", weekDays.ToArray());
             }
             else

@@ -308,6 +308,7 @@ namespace WindowsForm
             if (memberSoundPlayer != null)
             {
                 memberSoundPlayer.Stop();
+                memberSoundPlayer.Dispose(); //释放载入的音频数据
             }
         }
 

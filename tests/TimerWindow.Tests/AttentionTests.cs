@@ -80,13 +80,18 @@ namespace TimerWindow.Tests
         }
 
         [Fact]
-        public void SaveWithEmptyContent_ShowsAMessageAndWritesNothing()
+        public void SaveWithEmptyContentOrNoWeekday_ShowsAMessageAndWritesNothing()
         {
             using (DialogWatcher watcher = new DialogWatcher())
             {
                 SaveDetail(null, detail => ((TextBox)TestDatabase.Field(detail, "textBoxContent")).Text = "  ");
+                SaveDetail(null, detail =>
+                {
+                    ((TextBox)TestDatabase.Field(detail, "textBoxContent")).Text = "周会";
+                    ((RadioButton)TestDatabase.Field(detail, "radioButtonWeek")).Checked = true;
+                });
 
-                Assert.Equal(new[] { "提示" }, watcher.Captions);
+                Assert.Equal(new[] { "提示", "提示" }, watcher.Captions);
             }
             Assert.False(ModelClass.GetInstance().IsDataChanged);
             Assert.Equal(0, AllAttentions().Rows.Count);
