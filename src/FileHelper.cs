@@ -19,30 +19,32 @@ namespace WindowsForm
                 string strConn;
                 strConn = "Provider=Microsoft.Jet.OleDb.4.0;" + "Data Source=" + stringExcelFile + ";" + "Extended Properties=Excel 8.0;";
 
-                OleDbConnection OleDbConn = new OleDbConnection(strConn);
-                OleDbConn.Open();
-                DataTable sheetNames;
-                sheetNames = OleDbConn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "Table" });  //调用OleDb连接中的GetOleDbSchemaTable方法,将表名从Excel文档中读到泛型sheetNames中
-                string cellList = "";
-
-                for (int i = 0; i < sheetNames.Rows.Count; i++)   //遍历泛色型中的所有项
-                {                                                 //删除单引号，为后面判断做准备
-                    string SingleSheet = sheetNames.Rows[i][2].ToString().Replace("'", "");   //从泛型集合中取单个表名
-                                                                                              //如果这个工作簿是以$结尾，那么就判断是合法的,过滤掉有些工作簿是以_xlnm#_FilterDatabase结尾的
-                    if (SingleSheet.EndsWith("$"))
-                    {
-                        cellList += SingleSheet.Substring(0, SingleSheet.Length - 1) + "~";
-                    }
-                }
-
-                if (cellList.EndsWith("~"))
+                using (OleDbConnection OleDbConn = new OleDbConnection(strConn))  //读取出错时也关闭连接
                 {
-                    cellList = cellList.Substring(0, cellList.Length - 1);
+                    OleDbConn.Open();
+                    DataTable sheetNames;
+                    sheetNames = OleDbConn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "Table" });  //调用OleDb连接中的GetOleDbSchemaTable方法,将表名从Excel文档中读到泛型sheetNames中
+                    string cellList = "";
+
+                    for (int i = 0; i < sheetNames.Rows.Count; i++)   //遍历泛色型中的所有项
+                    {                                                 //删除单引号，为后面判断做准备
+                        string SingleSheet = sheetNames.Rows[i][2].ToString().Replace("'", "");   //从泛型集合中取单个表名
+                                                                                                  //如果这个工作簿是以$结尾，那么就判断是合法的,过滤掉有些工作簿是以_xlnm#_FilterDatabase结尾的
+                        if (SingleSheet.EndsWith("$"))
+                        {
+                            cellList += SingleSheet.Substring(0, SingleSheet.Length - 1) + "~";
+                        }
+                    }
+
+                    if (cellList.EndsWith("~"))
+                    {
+                        cellList = cellList.Substring(0, cellList.Length - 1);
+                    }
+                    OleDbConn.Close();
+                    OleDbConn.Dispose();
+                    char[] charArr = { '~' };
+                    return cellList.Split(charArr);
                 }
-                OleDbConn.Close();
-                OleDbConn.Dispose();
-                char[] charArr = { '~' };
-                return cellList.Split(charArr);
             }
 
             catch (Exception e)

@@ -115,11 +115,13 @@ namespace WindowsForm
         /// </summary>
         private void buttonBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                LoadExcelFileDetail(openFileDialog.FileName);
+                openFileDialog.Filter = "Excel文件 (*.xls)|*.xls";
+                if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    LoadExcelFileDetail(openFileDialog.FileName);
+                }
             }
         }
 
