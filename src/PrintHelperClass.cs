@@ -100,21 +100,26 @@ namespace WindowsForm
                        {
                            if (PrintHeader)
                            {
-                               e.Graphics.DrawString(StringTitle, new Font(dGViewPrint.Font, FontStyle.Bold), Brushes.Black,
-                               e.MarginBounds.Width / 2, e.MarginBounds.Top - e.Graphics.MeasureString(StringTitle,
-                               new Font(dGViewPrint.Font, FontStyle.Bold), e.MarginBounds.Width).Height - 13);
+                               using (Font titleFont = new Font(dGViewPrint.Font, FontStyle.Bold))
+                               {
+                                   e.Graphics.DrawString(StringTitle, titleFont, Brushes.Black,
+                                   e.MarginBounds.Width / 2, e.MarginBounds.Top - e.Graphics.MeasureString(StringTitle,
+                                   titleFont, e.MarginBounds.Width).Height - 13);
+                               }
                                intTop = e.MarginBounds.Top;
                                foreach (DataGridViewColumn GridCol in dGViewPrint.Columns)
                                {
-                                   e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), new
+                                   e.Graphics.FillRectangle(Brushes.LightGray, new
                                        Rectangle((int)arrColumnLefts[intColumnIndex], intTop,
                                        (int)arrColumnWidths[intColumnIndex], intHeaderHeight));
                                    e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[intColumnIndex],
                                        intTop, (int)arrColumnWidths[intColumnIndex], intHeaderHeight));
-                                   e.Graphics.DrawString(GridCol.HeaderText, GridCol.InheritedStyle.Font, new
-                                       SolidBrush(GridCol.InheritedStyle.ForeColor), new
-                                       RectangleF((int)arrColumnLefts[intColumnIndex], intTop,
-                                       (int)arrColumnWidths[intColumnIndex], intHeaderHeight), strFormat);
+                                   using (SolidBrush headerBrush = new SolidBrush(GridCol.InheritedStyle.ForeColor))
+                                   {
+                                       e.Graphics.DrawString(GridCol.HeaderText, GridCol.InheritedStyle.Font, headerBrush, new
+                                           RectangleF((int)arrColumnLefts[intColumnIndex], intTop,
+                                           (int)arrColumnWidths[intColumnIndex], intHeaderHeight), strFormat);
+                                   }
                                    intColumnIndex++;
                                }
                                PrintHeader = false;
@@ -126,10 +131,12 @@ namespace WindowsForm
                            {
                                if (Cel.Value != null)
                                {
-                                   e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font, new
-                                       SolidBrush(Cel.InheritedStyle.ForeColor), new
-                                       RectangleF((int)arrColumnLefts[intColumnIndex], intTop,
-                                       (int)arrColumnWidths[intColumnIndex], intRowHeight), strFormat);
+                                   using (SolidBrush cellBrush = new SolidBrush(Cel.InheritedStyle.ForeColor))
+                                   {
+                                       e.Graphics.DrawString(Cel.Value.ToString(), Cel.InheritedStyle.Font, cellBrush, new
+                                           RectangleF((int)arrColumnLefts[intColumnIndex], intTop,
+                                           (int)arrColumnWidths[intColumnIndex], intRowHeight), strFormat);
+                                   }
                                }
                                e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)arrColumnLefts[intColumnIndex],
                                intTop, (int)arrColumnWidths[intColumnIndex], intRowHeight));
